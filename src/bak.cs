@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class bak : MonoBehaviour
+{
+    public int bakid;
+}
