@@ -9,7 +9,7 @@ string On(params GameObject[] objects) => string.Join(", ", objects.Select(g => 
 void Quality(string step) => WriteLine($"{step}: quality {QualitySettings.level}, saved {PlayerPrefs.GetInt("graphic")}");
 
 Build();
-WriteLine($"Start: saved quality {opt.sett}, ads kept {ads.kept}");
+WriteLine($"Start: saved quality {opt.sett}");
 foreach (string step in "+lampudepan +brake -brake +reverse -reverse +senl +hazzard +hazzard wait wait".Split(' '))
 {
     Frame(0.1f, step);

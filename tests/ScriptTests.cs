@@ -11,10 +11,13 @@ public class ScriptTests
     [Fact]
     public void LightsFollowButtons()
     {
-        Frame(0.1f, "+lampudepan", "+brake", "+reverse");
-        Assert.True(lamp.headlight.activeSelf && lamp.brakelight.activeSelf && lamp.reverselight.activeSelf);
-        Frame(0.1f, "+lampudepan", "-brake", "-reverse");
-        Assert.False(lamp.headlight.activeSelf || lamp.brakelight.activeSelf || lamp.reverselight.activeSelf);
+        (bool, bool, bool) Lights() => (lamp.headlight.activeSelf, lamp.brakelight.activeSelf, lamp.reverselight.activeSelf);
+        Frame(0.1f, "+lampudepan", "+brake");
+        Assert.Equal((true, true, false), Lights());
+        Frame(0.1f, "+lampudepan", "-brake", "+reverse");
+        Assert.Equal((false, false, true), Lights());
+        Frame(0.1f, "-reverse");
+        Assert.False(lamp.reverselight.activeSelf);
     }
 
     [Fact]
